@@ -68,8 +68,9 @@ namespace ChkBoxCtrl
         private bool copySetsClicked;
         private bool copyMethClicked;
         private bool showHelp;
-        private string curDir = "C:\\temp\\work";
-        private string methodPath = "\\\\fileserver.example\\FormsProgramming\\Shared Code\\";
+        private string curDir = Environment.GetEnvironmentVariable("CHKBOXCTRL_WORK_DIR") ?? "C:\\temp\\work";
+        private string methodPath = Environment.GetEnvironmentVariable("CHKBOXCTRL_METHOD_PATH") ??
+            "\\\\fileserver.example\\FormsProgramming\\Shared Code\\";
         private string methodFileName = "ChkBoxCtrlMethod.js";
         private string methodName = "checkBoxCtrl";
         private string chkBoxCtrlStr = "";

@@ -70,7 +70,7 @@ namespace ChkBoxCtrl
                     {
                         // Fallback: a zip with the script's base name in curDir, so editing
                         // ABCD1002.js looks for ABCD1002.ZIP there.
-                        zipFileName = curDir + @"\" + fileName + ".zip";
+                        zipFileName = Path.Combine(curDir, fileName + ".zip");
                         if (File.Exists(zipFileName))
                         {
                             if (!string.IsNullOrEmpty(zipFileName = UnzipXmlFile(zipFileName)))

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ChkBoxCtrl;
+using Ionic.Zip;
+using Xunit;
+
+// The tests share one clipboard and one X display.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ChkBoxCtrl.Tests
+{
+    // Base of the tests: builds Form1 as Program.Main does, answers each message box it opens
+    // (recording its title), and reaches its controls and handlers by name.
+    public abstract class FormTests : IDisposable
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        protected readonly List<string> Titles = new List<string>();
+        protected readonly string Dir = Directory.CreateDirectory(
+            Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+        protected Form1 Form;
+        readonly Timer answer = new Timer { Interval = 50 };
+
+        protected FormTests()
+        {
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())
+                {
+                    Titles.Add(box.Text);
+                    box.Close();
+                }
+            };
+            answer.Start();
+        }
+
+        public void Dispose()
+        {
+            answer.Dispose();
+            Form?.Dispose();
+            Environment.SetEnvironmentVariable("CHKBOXCTRL_WORK_DIR", null);
+            Environment.SetEnvironmentVariable("CHKBOXCTRL_METHOD_PATH", null);
+            Directory.Delete(Dir, true);
+        }
+
+        protected Form1 Start(params string[] args)
+        {
+            Form = new Form1(args);
+            Form.Show();
+            return Form;
+        }
+
+        // A launch from an editor: the script ABCD1234.js in Dir and the clipboard's text.
+        protected Form1 StartFromEditor(string clipboard)
+        {
+            string script = Path.Combine(Dir, "ABCD1234.js");
+            File.WriteAllText(script, "");
+            Clipboard.SetText(clipboard);
+            return Start(script);
+        }
+
+        protected static string Sets(string sets) =>
+            "\t\tfunction getCheckBoxList() {\n\t\t\treturn [" + sets + "];\n\t\t}\n";
+
+        protected static string Xml(params string[] boxes) => string.Concat(boxes.Select(b =>
+            $"<field ref=\"{b}\" type=\"button\" checkbox=\"true\"/>\n"));
+
+        // A zip holding doc.xml with the given text, optionally encrypted.
+        protected string Zip(string path, string docXml, string password = null)
+        {
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.Password = password;
+                zip.AddEntry("doc.xml", docXml);
+                zip.Save(path);
+            }
+            return path;
+        }
+
+        protected T Get<T>(string name) => (T)typeof(Form1).GetField(name, Private).GetValue(Form);
+
+        protected string[] Items(string list) => Get<ListBox>(list).Items.Cast<string>().ToArray();
+
+        protected void Click(string button) => Get<Button>(button).PerformClick();
+
+        // For the menu items and lists, which can't be clicked: their wired handler.
+        protected void Call(string handler) =>
+            typeof(Form1).GetMethod(handler, Private).Invoke(Form, new object[] { Form, EventArgs.Empty });
+    }
+}
