@@ -577,10 +577,11 @@ namespace ChkBoxCtrl
                                     // while manipulating the list index container.
                                     for (int dupIndx = dupIndxList.Count - 1; dupIndx > -1; dupIndx--)
                                     {
-                                        // Contains is a substring test, so box1 also matches a set
+                                        // Whole box names are matched, so box1 does not match a set
                                         // holding box10; the list is walked backwards so RemoveAt
                                         // keeps later indices valid.
-                                        if (setList.Items[dupIndxList[dupIndx]].ToString().Contains(itemManip) &&
+                                        if (setList.Items[dupIndxList[dupIndx]].ToString().Replace("[", "")
+                                            .Replace("]", "").Split(',').Contains(itemManip) &&
                                             prevIndx != dupIndxList[dupIndx])
                                         {
                                             prevIndx = dupIndxList[dupIndx];
@@ -1421,11 +1422,11 @@ namespace ChkBoxCtrl
                 {
                     codeMethodText += string.Format("\n\n\t\t\t// Before we do anything we make sure the state box still exists on the form,\n" +
                         "\t\t\t// else we do nothing with check box control.\n" +
-                        "\t\t\tif ({0} !== 'undefined') ", manageMatch.Value);
+                        "\t\t\tif ({0} !== 'undefined') ", manageMatch.Groups[1].Value);
                     // The script calls checkBoxCtrl with the state box name and the result of
                     // getCheckBoxList().
                     codeMethodText += "{\n" + "\t\t\t\tcheckBoxCtrl(formInstanceId, ";
-                    codeMethodText += string.Format("\"{0}\", getCheckBoxList());\n", manageMatch.Value);
+                    codeMethodText += string.Format("\"{0}\", getCheckBoxList());\n", manageMatch.Groups[1].Value);
                     codeMethodText += "\t\t\t}\n";
 
                     if (!string.IsNullOrEmpty(codeMethodText))
