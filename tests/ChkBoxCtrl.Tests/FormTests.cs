@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ChkBoxCtrl;
 using Ionic.Zip;
@@ -46,6 +47,13 @@ namespace ChkBoxCtrl.Tests
             Directory.Delete(Dir, true);
         }
 
+        // Application.Exit closed the form; its quit message is taken so that it ends no later box.
+        protected void AssertExited()
+        {
+            Assert.True(Form.IsDisposed);
+            Application.DoEvents();
+        }
+
         protected Form1 Start(params string[] args)
         {
             Form = new Form1(args);
@@ -62,8 +70,48 @@ namespace ChkBoxCtrl.Tests
             return Start(script);
         }
 
-        protected static string Sets(string sets) =>
-            "\t\tfunction getCheckBoxList() {\n\t\t\treturn [" + sets + "];\n\t\t}\n";
+        // A method file in Dir, which CHKBOXCTRL_METHOD_PATH names; set before the start.
+        protected const string Method = "function checkBoxCtrl(formInstanceId, stateBox, checkBoxList) {}";
+
+        protected void UseMethodFile()
+        {
+            File.WriteAllText(Path.Combine(Dir, "ChkBoxCtrlMethod.js"), Method);
+            Environment.SetEnvironmentVariable("CHKBOXCTRL_METHOD_PATH", Dir + Path.DirectorySeparatorChar);
+        }
+
+        // Sets put on the clipboard and read with Copy Check Box Sets From Clipboard.
+        protected void LoadSets(string sets)
+        {
+            Clipboard.SetText(Sets(sets));
+            Click("copyFromClipboardButton");
+        }
+
+        // Boxes read into XML Check Boxes from a loose doc.xml.
+        protected void LoadBoxes(params string[] boxes)
+        {
+            File.WriteAllText(Path.Combine(Dir, "doc.xml"), Xml(boxes));
+            Form.SetXMLCheckBoxList(Path.Combine(Dir, "doc.xml"));
+        }
+
+        // The given XML boxes selected and added to Set Manipulation.
+        protected void XmlAdd(params string[] boxes)
+        {
+            ListBox boxList = Get<ListBox>("boxList");
+            boxList.ClearSelected();
+            foreach (string box in boxes)
+                boxList.SetSelected(boxList.Items.IndexOf(box), true);
+            Click("setManipXmlAddButton");
+        }
+
+        protected void SelectSet(int index)
+        {
+            Get<ListBox>("setList").SelectedIndex = index;
+            Call("setList_Click");
+        }
+
+        // getCheckBoxList() returning the given sets, written unquoted: "[box1, box2], [box3, box4]".
+        protected static string Sets(string sets) => "\t\tfunction getCheckBoxList() {\n\t\t\treturn [" +
+            Regex.Replace(sets, @"box[\d_]+", "\"$0\"") + "];\n\t\t}\n";
 
         protected static string Xml(params string[] boxes) => string.Concat(boxes.Select(b =>
             $"<field ref=\"{b}\" type=\"button\" checkbox=\"true\"/>\n"));
@@ -83,6 +131,8 @@ namespace ChkBoxCtrl.Tests
         protected T Get<T>(string name) => (T)typeof(Form1).GetField(name, Private).GetValue(Form);
 
         protected string[] Items(string list) => Get<ListBox>(list).Items.Cast<string>().ToArray();
+
+        protected string[] Selected(string list) => Get<ListBox>(list).SelectedItems.Cast<string>().ToArray();
 
         protected void Click(string button) => Get<Button>(button).PerformClick();
 

@@ -28,7 +28,7 @@ namespace ChkBoxCtrl.Tests
         public void Job2_EditorLaunchReadsTheZipBesideTheScriptAndTheClipboardSets()
         {
             Zip(Path.Combine(Dir, "ABCD1234.zip"), Xml("box1", "box2", "box3_1"));
-            StartFromEditor(Sets("[\"box1\", \"box2\"], [\"box3_1\", \"box4\"]"));
+            StartFromEditor(Sets("[box1, box2], [box3_1, box4]"));
 
             Assert.Equal("CHECKBOX CONTROL 2.0 - " + Path.Combine(Dir, "ABCD1234.js"), Form.Text);
             Assert.Equal(new[] { "[box1,box2]", "[box3_1,box4]" }, Items("setList"));
@@ -55,6 +55,24 @@ namespace ChkBoxCtrl.Tests
             Assert.True(Get<Button>("copyMethCallButton").Enabled);
             Assert.Empty(Items("setList"));
             Assert.Equal(new[] { "box7" }, Items("boxList"));
+        }
+
+        [Fact]
+        public void ProcessArgsRejectsAWrongCountAMissingFileAndAWrongNameIgnoringCase()
+        {
+            MethodInfo processArgs = typeof(Form1).Assembly.GetType("ChkBoxCtrl.Program").GetMethod("ProcessArgs");
+            Func<string, bool> file = name =>
+            {
+                File.WriteAllText(Path.Combine(Dir, name), "");
+                return (bool)processArgs.Invoke(null, new object[] { new[] { Path.Combine(Dir, name) } });
+            };
+
+            Assert.False((bool)processArgs.Invoke(null, new object[] { new string[0] }));
+            Assert.False((bool)processArgs.Invoke(null, new object[] { new[] { Path.Combine(Dir, "ABCD1234.js") } }));
+            Assert.False(file("abc1234.js"));
+            Assert.False(file("abcd123.js"));
+            Assert.True(file("ABCD1234.JS"));
+            Assert.Equal(4, Titles.Count(t => t == "Check Box Control: Argument Error"));
         }
     }
 }
