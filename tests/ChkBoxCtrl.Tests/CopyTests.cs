@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -53,7 +54,7 @@ namespace ChkBoxCtrl.Tests
             Click("copySetsButton");
             Assert.Equal("Copy Check Box Sets To Clipboard - Error!", Titles[3]);
             Assert.Equal(0, Get<ListBox>("setList").SelectedIndex);
-            Assert.Equal(new[] { 2 }, Get<System.Collections.Generic.List<int>>("dupIndxList"));
+            Assert.Equal(new[] { 2 }, Get<List<int>>("dupIndxList"));
             Assert.False(Clipboard.ContainsText());
         }
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ChkBoxCtrl;
 using Ionic.Zip;
 using Xunit;
 
@@ -54,20 +53,19 @@ namespace ChkBoxCtrl.Tests
             Application.DoEvents();
         }
 
-        protected Form1 Start(params string[] args)
+        protected void Start(params string[] args)
         {
             Form = new Form1(args);
             Form.Show();
-            return Form;
         }
 
         // A launch from an editor: the script ABCD1234.js in Dir and the clipboard's text.
-        protected Form1 StartFromEditor(string clipboard)
+        protected void StartFromEditor(string clipboard)
         {
             string script = Path.Combine(Dir, "ABCD1234.js");
             File.WriteAllText(script, "");
             Clipboard.SetText(clipboard);
-            return Start(script);
+            Start(script);
         }
 
         // A method file in Dir, which CHKBOXCTRL_METHOD_PATH names; set before the start.
