@@ -204,6 +204,7 @@ namespace ChkBoxCtrl
                 fileName = openDialog.FileName;
             }
 
+            openDialog.Dispose();
             return fileName;
         }
 
@@ -377,7 +378,9 @@ namespace ChkBoxCtrl
 
             // Width rounded to the nearest pixel plus 25 of margin; the extent only grows, and
             // callers reset it to 0 before a reload.
-            int extent = (int)(setList.CreateGraphics().MeasureString(boxSet, setList.Font).Width + 0.5f) + 25;
+            Graphics graphics = setList.CreateGraphics();
+            int extent = (int)(graphics.MeasureString(boxSet, setList.Font).Width + 0.5f) + 25;
+            graphics.Dispose();
             if (extent > setList.HorizontalExtent)
             {
                 setList.HorizontalExtent = extent;

@@ -1422,7 +1422,7 @@ namespace ChkBoxCtrl
                 {
                     codeMethodText += string.Format("\n\n\t\t\t// Before we do anything we make sure the state box still exists on the form,\n" +
                         "\t\t\t// else we do nothing with check box control.\n" +
-                        "\t\t\tif ({0} !== 'undefined') ", manageMatch.Groups[1].Value);
+                        "\t\t\tif (typeof {0} !== 'undefined') ", manageMatch.Groups[1].Value);
                     // The script calls checkBoxCtrl with the state box name and the result of
                     // getCheckBoxList().
                     codeMethodText += "{\n" + "\t\t\t\tcheckBoxCtrl(formInstanceId, ";
@@ -1831,25 +1831,23 @@ namespace ChkBoxCtrl
                 switch ((itemIsSelected ? 10 : 0) + (itemIsDuplicate ? 1 : 0))
                 {
                     case 1:
-                        b = new SolidBrush(Color.Red);
+                        b.Color = Color.Red;
                         break;
 
                     case 10:
-                        b = new SolidBrush(SystemColors.Highlight);
-                        f = new SolidBrush(Color.White);
+                        b.Color = SystemColors.Highlight;
+                        f.Color = Color.White;
                         break;
 
                     case 11:
-                        b = new SolidBrush(Color.Red);
-                        f = new SolidBrush(Color.White);
+                        b.Color = Color.Red;
+                        f.Color = Color.White;
                         break;
                 }
 
                 e.Graphics.FillRectangle(b, e.Bounds);
                 e.Graphics.DrawString(itemToPaint, e.Font, f, e.Bounds, StringFormat.GenericDefault);
 
-                // A new brush replaces the default in each case without the default being
-                // disposed; only the final pair is disposed here.
                 b.Dispose();
                 f.Dispose();
             }
@@ -1872,17 +1870,17 @@ namespace ChkBoxCtrl
                 switch ((itemIsSelected ? 10 : 0) + (itemIsDup ? 1 : 0))
                 {
                     case 1:
-                        b = new SolidBrush(Color.Red);
+                        b.Color = Color.Red;
                         break;
 
                     case 10:
-                        b = new SolidBrush(SystemColors.Highlight);
-                        f = new SolidBrush(Color.White);
+                        b.Color = SystemColors.Highlight;
+                        f.Color = Color.White;
                         break;
 
                     case 11:
-                        b = new SolidBrush(Color.Red);
-                        f = new SolidBrush(Color.White);
+                        b.Color = Color.Red;
+                        f.Color = Color.White;
                         break;
                 }
 

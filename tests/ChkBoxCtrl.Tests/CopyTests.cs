@@ -9,7 +9,7 @@ namespace ChkBoxCtrl.Tests
     public class CopyTests : FormTests
     {
         static string CallBlock(string box) => "\n\n\t\t\t// Before we do anything we make sure the state box still exists on the form,\n" +
-            "\t\t\t// else we do nothing with check box control.\n\t\t\tif (" + box + " !== 'undefined') {\n" +
+            "\t\t\t// else we do nothing with check box control.\n\t\t\tif (typeof " + box + " !== 'undefined') {\n" +
             "\t\t\t\tcheckBoxCtrl(formInstanceId, \"" + box + "\", getCheckBoxList());\n\t\t\t}\n";
 
         [Fact]
