@@ -648,7 +648,7 @@ namespace ChkBoxCtrl
             this.copyMethCallButton.TabIndex = 1;
             this.copyMethCallButton.Text = "Copy Method And Call To Clipboard";
             this.copyMethCallButton.UseVisualStyleBackColor = false;
-            this.copyMethCallButton.Click += new System.EventHandler(this.methButton_Click);
+            this.copyMethCallButton.Click += new System.EventHandler(this.copyMethCallButton_Click);
             // 
             // helpPanel
             // 

@@ -1309,7 +1309,7 @@ namespace ChkBoxCtrl
         
         // Copy the check box control method together with the code that calls it
         // to the clipboard.
-        private void methButton_Click(object sender, EventArgs e)
+        private void copyMethCallButton_Click(object sender, EventArgs e)
         {
             // The method file's text; the call block for the state box is added after it.
             string codeMethodText = "";
