@@ -176,8 +176,8 @@ namespace ChkBoxCtrl
                     "each set comprising a list element.",
                     setListLabel.Text));
                 helpList.Items.Add("");
-                helpList.Items.Add(string.Format("No error messages are generated if this application can not detect check box sets. You " +
-                    "simply will not see any box sets inserted into the"));
+                helpList.Items.Add("No error messages are generated if this application can not detect check box sets. You " +
+                    "simply will not see any box sets inserted into the");
                 helpList.Items.Add(string.Format("'{0}' list.", setListLabel.Text));
                 helpList.Items.Add("");
                 helpList.Items.Add(string.Format("The '{0}' button gives the user the ability to perform edits on a document's check box control " +
@@ -1150,18 +1150,18 @@ namespace ChkBoxCtrl
                     {
                         // Only names shaped box12 or box12_3 are taken from a set, in their
                         // written order.
-                        foreach (Match matchItem3 in Regex.Matches(setList.Items[i].ToString(),
+                        foreach (Match boxMatch in Regex.Matches(setList.Items[i].ToString(),
                                                                    @"box(\d+_\d+|\d+)"))
                         {
-                            if (boxList.Items.Contains(matchItem3.Value))
+                            if (boxList.Items.Contains(boxMatch.Value))
                             {
                                 // Make a row of checked boxes.
-                                checkBoxList.Add(matchItem3.Value);
+                                checkBoxList.Add(boxMatch.Value);
                             }
                             else
                             {
                                 // Make a row of unchecked boxes.
-                                boxDelList.Add(matchItem3.Value);
+                                boxDelList.Add(boxMatch.Value);
                             }
                         }
 
@@ -1288,9 +1288,9 @@ namespace ChkBoxCtrl
                     setList.HorizontalExtent = 0;
                     if (tempCheckBoxList.Count > 0)
                     {
-                        foreach (var csbxitem in tempCheckBoxList)
+                        foreach (var boxSet in tempCheckBoxList)
                         {
-                            AddBoxSetToSetList(csbxitem);
+                            AddBoxSetToSetList(boxSet);
                         }
 
                         // Reselect any Set since all sets were reloaded.
@@ -1417,16 +1417,16 @@ namespace ChkBoxCtrl
                 }
 
                 // Add state box setting.
-                Match manageMatch = Regex.Match(stateBox.Text, @"^(box(\d+_\d+|\d+))\s*$");
-                if (manageMatch.Success)
+                Match stateBoxMatch = Regex.Match(stateBox.Text, @"^(box(\d+_\d+|\d+))\s*$");
+                if (stateBoxMatch.Success)
                 {
                     codeMethodText += string.Format("\n\n\t\t\t// Before we do anything we make sure the state box still exists on the form,\n" +
                         "\t\t\t// else we do nothing with check box control.\n" +
-                        "\t\t\tif (typeof {0} !== 'undefined') ", manageMatch.Groups[1].Value);
+                        "\t\t\tif (typeof {0} !== 'undefined') ", stateBoxMatch.Groups[1].Value);
                     // The script calls checkBoxCtrl with the state box name and the result of
                     // getCheckBoxList().
                     codeMethodText += "{\n" + "\t\t\t\tcheckBoxCtrl(formInstanceId, ";
-                    codeMethodText += string.Format("\"{0}\", getCheckBoxList());\n", manageMatch.Groups[1].Value);
+                    codeMethodText += string.Format("\"{0}\", getCheckBoxList());\n", stateBoxMatch.Groups[1].Value);
                     codeMethodText += "\t\t\t}\n";
 
                     if (!string.IsNullOrEmpty(codeMethodText))
@@ -1469,7 +1469,7 @@ namespace ChkBoxCtrl
             List<string> intersectList = new List<string>();
             // Set once a shared box is found, so both loops stop after the first pair of sets that
             // overlap.
-            bool goodLoop = false;
+            bool foundDup = false;
 
             if (showHelp)
             {
@@ -1636,7 +1636,7 @@ namespace ChkBoxCtrl
                                     // the duplicate checkbox in another set to help
                                     // facilitate checkbox set set fixing by the users of this
                                     // application.
-                                    goodLoop = true;
+                                    foundDup = true;
                                     setList.SetSelected(i, true);
                                     ProcessSetListSelection();
                                     setList.Refresh();
@@ -1645,14 +1645,14 @@ namespace ChkBoxCtrl
                                 }
                             }
 
-                            if (goodLoop)
+                            if (foundDup)
                             {
                                 break;
                             }
                         }
 
                         // Do if checkbox sets without duplicates; no dups found.
-                        if (!goodLoop)
+                        if (!foundDup)
                         {
                             // Put inside of array [ ]
                             // Replace 'box' with "box" for Javascript array.
