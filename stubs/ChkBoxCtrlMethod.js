@@ -1,4 +1,4 @@
-		// Stand-in for ChkBoxCtrlMethod.js of the forms file share (methodPath in src/Form1.3.cs),
+		// Stand-in for ChkBoxCtrlMethod.js of the forms file share (methodPath in src/Form1.Helpers.cs),
 		// which can't be had here; CHKBOXCTRL_METHOD_PATH=stubs/ points the program at it.
 		// Each set of getCheckBoxList() is a group of exclusive boxes: a box checked since the last
 		// call clears the other boxes of its set. The state box keeps the boxes checked at that call.
